@@ -1,0 +1,298 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.Win32.TaskScheduler;
+
+namespace ShutdownPlease_v2
+{
+    public partial class frmMain : Form
+    {
+        string[] TypeCommands = { "-s  ", "-r ", "-l " };
+        string OptionCommands = "-f ";
+
+        int now = (int)DateTime.Now.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
+
+        bool debug = false;
+
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            cmbTypeAction.SelectedIndex = 0;
+        }
+
+        private void chkTimerTimeIn_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkTimerTimeIn.Checked)
+            {
+                nudTimerTimeAtSeconds.Enabled = nudTimerTimeAtMinutes.Enabled = nudTimerTimeAtHours.Enabled = nudTimerTimeAtDays.Enabled = true;
+                chkTimerTimeAt.Checked = false;
+            }
+            else
+            {
+                nudTimerTimeAtSeconds.Enabled = nudTimerTimeAtMinutes.Enabled = nudTimerTimeAtHours.Enabled = nudTimerTimeAtDays.Enabled = false;
+            }
+        }
+
+        private void nudTimerTimeAtSeconds_ValueChanged(object sender, EventArgs e)
+        {
+            if(nudTimerTimeAtSeconds.Value.Equals(60))
+            {
+                nudTimerTimeAtMinutes.Value++;
+                nudTimerTimeAtSeconds.Value = 0;
+            }
+            else
+            {
+                if (nudTimerTimeAtSeconds.Value.Equals(-1))
+                {
+                    if ((nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value > 0 && nudTimerTimeAtMinutes.Value == 0) || (nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0 && nudTimerTimeAtMinutes.Value == 0) || nudTimerTimeAtMinutes.Value > 0)
+                    {
+                        nudTimerTimeAtMinutes.Value--;
+                        nudTimerTimeAtSeconds.Value = 59;
+                    }
+                    else
+                    {
+                        nudTimerTimeAtSeconds.Value = 0;
+                    }
+                }
+            }
+        }
+
+        private void nudTimerTimeAtMinutes_ValueChanged(object sender, EventArgs e)
+        {
+            if(nudTimerTimeAtMinutes.Value.Equals(60))
+            {
+                nudTimerTimeAtHours.Value++;
+                nudTimerTimeAtMinutes.Value = 0;
+            }
+            else
+            {
+                if(nudTimerTimeAtMinutes.Value.Equals(-1))
+                {
+                    if((nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0) || nudTimerTimeAtHours.Value > 0)
+                    {
+                        nudTimerTimeAtHours.Value--;
+                        nudTimerTimeAtMinutes.Value = 59;
+                    }
+                    else
+                    {
+                        nudTimerTimeAtMinutes.Value = 0;
+                    }
+                }
+            }
+        }
+
+        private void nudTimerTimeAtHours_ValueChanged(object sender, EventArgs e)
+        {
+            if(nudTimerTimeAtHours.Value.Equals(24))
+            {
+                nudTimerTimeAtDays.Value++;
+                nudTimerTimeAtHours.Value = 0;
+            }
+            else
+            {
+                if(nudTimerTimeAtHours.Value.Equals(-1))
+                {
+                    if(nudTimerTimeAtDays.Value > 0)
+                    {
+                        nudTimerTimeAtDays.Value--;
+                        nudTimerTimeAtHours.Value = 23;
+                    }
+                    else
+                    {
+                        nudTimerTimeAtHours.Value = 0;
+                    }
+                }
+            }
+        }
+
+        private void chkTimerTimeAt_CheckedChanged(object sender, EventArgs e)
+        {
+            if(chkTimerTimeAt.Checked)
+            {
+                dtpTimerTimeAt.Enabled = true;
+                btnTimerTimeAtReset.Enabled = true;
+                chkTimerTimeIn.Checked = false;
+            }
+            else
+            {
+                dtpTimerTimeAt.Enabled = false;
+                btnTimerTimeAtReset.Enabled = false;
+            }
+        }
+
+        private void dtpTimerTimeAt_ValueChanged(object sender, EventArgs e)
+        {
+            if(dtpTimerTimeAt.Value < DateTime.Now)
+            {
+                dtpTimerTimeAt.Value = DateTime.Now.AddSeconds(3);
+            }
+        }
+
+        private int GetSecondsFromOptions(DateTime dt)
+        {
+            int unixTimestamp = (int)dt.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
+            return unixTimestamp - now;
+        }
+
+        private int GetSecondsFromOptions(decimal days, decimal hours, decimal minutes, decimal seconds)
+        {
+            int daysInt = int.Parse(days.ToString());
+            int hoursInt = int.Parse(hours.ToString());
+            int minInt = int.Parse(minutes.ToString());
+            int secInt = int.Parse(seconds.ToString());
+
+            int unixTimestamp = (int)(DateTime.Now.Add(new TimeSpan(daysInt, hoursInt, minInt, secInt)).Subtract(new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds);
+            
+            return unixTimestamp - now;
+        }
+
+        private static DateTime UnixTimeStampToDateTime(double unixTimeStamp)
+        {
+            // Timestamps here count local time seconds past epoch
+            System.DateTime dtDateTime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+            dtDateTime = dtDateTime.AddSeconds(unixTimeStamp);
+            return dtDateTime;
+        }
+
+        private bool RemoveTask()
+        {
+            bool b = false;
+            using (TaskService ts = new TaskService())
+            {
+                try
+                {
+                    ts.RootFolder.DeleteTask("ShutdownPlease");
+                }
+                catch (System.Exception)
+                {
+                    MessageBox.Show("There is currently not a shutdown schedule ongoing.", "No Such Schedule", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    b = true;
+                }
+            }
+            return b;
+        }
+
+        private void DoMinimise()
+        {
+            notifyIcon.Visible = true;
+            notifyIcon.BalloonTipIcon = ToolTipIcon.Info;
+            notifyIcon.BalloonTipText = "Right click to show menu.";
+            notifyIcon.BalloonTipTitle = "Application has minimised";
+            notifyIcon.Icon = Properties.Resources.task;
+            notifyIcon.ShowBalloonTip(500);
+            notifyIcon.ContextMenuStrip = notifyIconMenuStrip;
+            this.Hide();
+        }
+
+        private void btnStart_Click(object sender, EventArgs e)
+        {
+            int seconds = 0;
+            bool boo = false;
+
+            if (chkTimerTimeAt.Checked)
+            {
+                seconds = GetSecondsFromOptions(dtpTimerTimeAt.Value);
+                boo = true;
+            }
+            else if (chkTimerTimeIn.Checked)
+            {
+                seconds = GetSecondsFromOptions(nudTimerTimeAtDays.Value, nudTimerTimeAtHours.Value, nudTimerTimeAtMinutes.Value, nudTimerTimeAtSeconds.Value);
+                boo = true;
+            }
+
+            if (boo)
+            {
+                string command = "";
+                int i = now + seconds;
+
+                DateTime dt = UnixTimeStampToDateTime(i);
+
+                command += TypeCommands[cmbTypeAction.SelectedIndex];
+                command += chkOptionsForce.Checked == true ? OptionCommands : "";
+
+                if (!debug)
+                {
+                    using (TaskService ts = new TaskService())
+                    {
+                        // Create a new task definition and assign properties
+                        TaskDefinition td = ts.NewTask();
+                        td.RegistrationInfo.Description = "Shuts down, restarts or logs out the current user after a specific amount of time.\nCreated by ShutdownPlease v2.";
+
+                        // Create a trigger that will fire the task at the desired time.
+                        td.Triggers.Add(new TimeTrigger(dt));
+
+                        // Create an action that will launch Shutdown with the correct options when the trigger fires
+                        td.Actions.Add(new ExecAction("shutdown.exe", command, null));
+
+                        // Register the task in the root folder
+                        ts.RootFolder.RegisterTaskDefinition(@"ShutdownPlease", td);
+                    }
+                }
+
+                MessageBox.Show("The action has been schdueled. The application will now minimise to tray. Open it up again by using the icon in the notification area.", "Task Scheduled", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                DoMinimise();
+            }
+            else
+            {
+                MessageBox.Show("You have not chosen a time to trigger your action.", "No Time Defined", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnAbort_Click(object sender, EventArgs e)
+        {
+            this.RemoveTask();
+        }
+
+        private void btnMinimise_Click(object sender, EventArgs e)
+        {
+            DoMinimise();
+        }
+
+        private void notifyIcon_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                WindowState = FormWindowState.Normal;
+                ShowInTaskbar = true;
+                this.Show();
+                notifyIcon.Visible = false;
+            }
+        }
+
+        private void notifyIcon_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                notifyIconMenuStrip.Show();
+            }
+        }
+
+        private void notifyIconMenuStripShowForm_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Normal;
+            ShowInTaskbar = true;
+            this.Show();
+            notifyIcon.Visible = false;
+        }
+
+        private void notifyIconMenuStripQuitAndRemove_Click(object sender, EventArgs e)
+        {
+			DialogResult dr = MessageBox.Show("Would you like to remove the scheduled action and quit?", "Are You Sure?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			if(dr == DialogResult.Yes)
+			{
+				RemoveTask();
+                Application.Exit();
+			}
+			else if(dr == DialogResult.No)
+			{
+				Application.Exit();
+			}
+        }
+
+    }
+}
