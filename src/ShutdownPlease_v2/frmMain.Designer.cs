@@ -91,6 +91,7 @@ namespace ShutdownPlease_v2
             this.btnTimerTimeAtReset.TabIndex = 13;
             this.btnTimerTimeAtReset.Text = "Reset";
             this.btnTimerTimeAtReset.UseVisualStyleBackColor = true;
+            this.btnTimerTimeAtReset.Click += new System.EventHandler(this.btnTimerTimeAtReset_Click);
             // 
             // dtpTimerTimeAt
             // 

@@ -49,7 +49,7 @@ namespace ShutdownPlease_v2
             {
                 if (nudTimerTimeAtSeconds.Value.Equals(-1))
                 {
-                    if ((nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value > 0 && nudTimerTimeAtMinutes.Value == 0) || (nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0 && nudTimerTimeAtMinutes.Value == 0) || nudTimerTimeAtMinutes.Value > 0)
+                    if ((nudTimerTimeAtHours.Value > 0 && nudTimerTimeAtMinutes.Value == 0) || (nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0 && nudTimerTimeAtMinutes.Value == 0) || nudTimerTimeAtMinutes.Value > 0)
                     {
                         nudTimerTimeAtMinutes.Value--;
                         nudTimerTimeAtSeconds.Value = 59;
@@ -131,6 +131,11 @@ namespace ShutdownPlease_v2
             {
                 dtpTimerTimeAt.Value = DateTime.Now.AddSeconds(3);
             }
+        }
+
+        private void btnTimerTimeAtReset_Click(object sender, EventArgs e)
+        {
+            dtpTimerTimeAt.Value = DateTime.Now;
         }
 
         private int GetSecondsFromOptions(DateTime dt)
