@@ -67,18 +67,25 @@ namespace ShutdownPlease_v2.Tests
             return File.ReadAllLines(taskFile).Where(l => l.Contains(": ")).ToDictionary(l => l.Substring(0, l.IndexOf(": ")), l => l.Substring(l.IndexOf(": ") + 2));
         }
 
-        void SetTimeIn(int days, int hours, int minutes, int seconds)
+        // Days, Hours, Minutes and Seconds, in that order.
+        NumericUpDown[] Spinners()
+        {
+            return new[] { "Days", "Hours", "Minutes", "Seconds" }.Select(n => Get<NumericUpDown>("nudTimerTimeAt" + n)).ToArray();
+        }
+
+        void SetTimeIn(params int[] values)
         {
             Get<CheckBox>("chkTimerTimeIn").Checked = true;
-            Get<NumericUpDown>("nudTimerTimeAtDays").Value = days;
-            Get<NumericUpDown>("nudTimerTimeAtHours").Value = hours;
-            Get<NumericUpDown>("nudTimerTimeAtMinutes").Value = minutes;
-            Get<NumericUpDown>("nudTimerTimeAtSeconds").Value = seconds;
+            var spinners = Spinners();
+            for (int i = 0; i < spinners.Length; i++)
+            {
+                spinners[i].Value = values[i];
+            }
         }
 
         int[] TimeIn()
         {
-            return new[] { "Days", "Hours", "Minutes", "Seconds" }.Select(n => (int)Get<NumericUpDown>("nudTimerTimeAt" + n).Value).ToArray();
+            return Spinners().Select(s => (int)s.Value).ToArray();
         }
 
         static string Second(DateTime time)
@@ -99,13 +106,14 @@ namespace ShutdownPlease_v2.Tests
             Get<CheckBox>("chkTimerTimeAt").Checked = true;
             SetTimeIn(0, 0, 0, 59);
             Assert.False(Get<CheckBox>("chkTimerTimeAt").Checked);
-            Assert.True(new[] { "Days", "Hours", "Minutes", "Seconds" }.All(n => Get<NumericUpDown>("nudTimerTimeAt" + n).Enabled));
+            var spinners = Spinners();
+            Assert.True(spinners.All(s => s.Enabled));
 
-            var seconds = Get<NumericUpDown>("nudTimerTimeAtSeconds");
+            var seconds = spinners[3];
             seconds.UpButton();
             Assert.Equal(new[] { 0, 0, 1, 0 }, TimeIn());
             SetTimeIn(0, 23, 0, 0);
-            Get<NumericUpDown>("nudTimerTimeAtHours").UpButton();
+            spinners[1].UpButton();
             Assert.Equal(new[] { 1, 0, 0, 0 }, TimeIn());
 
             SetTimeIn(0, 1, 0, 0);
