@@ -28,14 +28,14 @@ namespace ShutdownPlease_v2
             this.grpTimer = new System.Windows.Forms.GroupBox();
             this.btnTimerTimeAtReset = new System.Windows.Forms.Button();
             this.dtpTimerTimeAt = new System.Windows.Forms.DateTimePicker();
-            this.nudTimerTimeAtDays = new System.Windows.Forms.NumericUpDown();
-            this.nudTimerTimeAtHours = new System.Windows.Forms.NumericUpDown();
-            this.nudTimerTimeAtMinutes = new System.Windows.Forms.NumericUpDown();
-            this.nudTimerTimeAtSeconds = new System.Windows.Forms.NumericUpDown();
-            this.lblTimerTimeAtSeconds = new System.Windows.Forms.Label();
-            this.lblTimerTimeAtMinutes = new System.Windows.Forms.Label();
-            this.lblTimerTimeAtHours = new System.Windows.Forms.Label();
-            this.lblTimerTimeAtDays = new System.Windows.Forms.Label();
+            this.nudTimerTimeInDays = new System.Windows.Forms.NumericUpDown();
+            this.nudTimerTimeInHours = new System.Windows.Forms.NumericUpDown();
+            this.nudTimerTimeInMinutes = new System.Windows.Forms.NumericUpDown();
+            this.nudTimerTimeInSeconds = new System.Windows.Forms.NumericUpDown();
+            this.lblTimerTimeInSeconds = new System.Windows.Forms.Label();
+            this.lblTimerTimeInMinutes = new System.Windows.Forms.Label();
+            this.lblTimerTimeInHours = new System.Windows.Forms.Label();
+            this.lblTimerTimeInDays = new System.Windows.Forms.Label();
             this.chkTimerTimeAt = new System.Windows.Forms.CheckBox();
             this.chkTimerTimeIn = new System.Windows.Forms.CheckBox();
             this.grpType = new System.Windows.Forms.GroupBox();
@@ -52,10 +52,10 @@ namespace ShutdownPlease_v2
             this.notifyIconMenuStripQuitA = new System.Windows.Forms.ToolStripMenuItem();
             this.btnMinimise = new System.Windows.Forms.Button();
             this.grpTimer.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtDays)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtHours)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtMinutes)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtSeconds)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInDays)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInHours)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInMinutes)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInSeconds)).BeginInit();
             this.grpType.SuspendLayout();
             this.grpOptions.SuspendLayout();
             this.notifyIconMenuStrip.SuspendLayout();
@@ -65,14 +65,14 @@ namespace ShutdownPlease_v2
             // 
             this.grpTimer.Controls.Add(this.btnTimerTimeAtReset);
             this.grpTimer.Controls.Add(this.dtpTimerTimeAt);
-            this.grpTimer.Controls.Add(this.nudTimerTimeAtDays);
-            this.grpTimer.Controls.Add(this.nudTimerTimeAtHours);
-            this.grpTimer.Controls.Add(this.nudTimerTimeAtMinutes);
-            this.grpTimer.Controls.Add(this.nudTimerTimeAtSeconds);
-            this.grpTimer.Controls.Add(this.lblTimerTimeAtSeconds);
-            this.grpTimer.Controls.Add(this.lblTimerTimeAtMinutes);
-            this.grpTimer.Controls.Add(this.lblTimerTimeAtHours);
-            this.grpTimer.Controls.Add(this.lblTimerTimeAtDays);
+            this.grpTimer.Controls.Add(this.nudTimerTimeInDays);
+            this.grpTimer.Controls.Add(this.nudTimerTimeInHours);
+            this.grpTimer.Controls.Add(this.nudTimerTimeInMinutes);
+            this.grpTimer.Controls.Add(this.nudTimerTimeInSeconds);
+            this.grpTimer.Controls.Add(this.lblTimerTimeInSeconds);
+            this.grpTimer.Controls.Add(this.lblTimerTimeInMinutes);
+            this.grpTimer.Controls.Add(this.lblTimerTimeInHours);
+            this.grpTimer.Controls.Add(this.lblTimerTimeInDays);
             this.grpTimer.Controls.Add(this.chkTimerTimeAt);
             this.grpTimer.Controls.Add(this.chkTimerTimeIn);
             this.grpTimer.Location = new System.Drawing.Point(12, 12);
@@ -105,111 +105,111 @@ namespace ShutdownPlease_v2
             this.dtpTimerTimeAt.TabIndex = 12;
             this.dtpTimerTimeAt.ValueChanged += new System.EventHandler(this.dtpTimerTimeAt_ValueChanged);
             // 
-            // nudTimerTimeAtDays
+            // nudTimerTimeInDays
             // 
-            this.nudTimerTimeAtDays.Enabled = false;
-            this.nudTimerTimeAtDays.Location = new System.Drawing.Point(8, 55);
-            this.nudTimerTimeAtDays.Maximum = new decimal(new int[] {
+            this.nudTimerTimeInDays.Enabled = false;
+            this.nudTimerTimeInDays.Location = new System.Drawing.Point(8, 55);
+            this.nudTimerTimeInDays.Maximum = new decimal(new int[] {
             3200,
             0,
             0,
             0});
-            this.nudTimerTimeAtDays.Name = "nudTimerTimeAtDays";
-            this.nudTimerTimeAtDays.Size = new System.Drawing.Size(50, 20);
-            this.nudTimerTimeAtDays.TabIndex = 11;
+            this.nudTimerTimeInDays.Name = "nudTimerTimeInDays";
+            this.nudTimerTimeInDays.Size = new System.Drawing.Size(50, 20);
+            this.nudTimerTimeInDays.TabIndex = 11;
             // 
-            // nudTimerTimeAtHours
+            // nudTimerTimeInHours
             // 
-            this.nudTimerTimeAtHours.Enabled = false;
-            this.nudTimerTimeAtHours.Location = new System.Drawing.Point(74, 55);
-            this.nudTimerTimeAtHours.Maximum = new decimal(new int[] {
+            this.nudTimerTimeInHours.Enabled = false;
+            this.nudTimerTimeInHours.Location = new System.Drawing.Point(74, 55);
+            this.nudTimerTimeInHours.Maximum = new decimal(new int[] {
             24,
             0,
             0,
             0});
-            this.nudTimerTimeAtHours.Minimum = new decimal(new int[] {
+            this.nudTimerTimeInHours.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             -2147483648});
-            this.nudTimerTimeAtHours.Name = "nudTimerTimeAtHours";
-            this.nudTimerTimeAtHours.Size = new System.Drawing.Size(50, 20);
-            this.nudTimerTimeAtHours.TabIndex = 10;
-            this.nudTimerTimeAtHours.ValueChanged += new System.EventHandler(this.nudTimerTimeAtHours_ValueChanged);
+            this.nudTimerTimeInHours.Name = "nudTimerTimeInHours";
+            this.nudTimerTimeInHours.Size = new System.Drawing.Size(50, 20);
+            this.nudTimerTimeInHours.TabIndex = 10;
+            this.nudTimerTimeInHours.ValueChanged += new System.EventHandler(this.nudTimerTimeInHours_ValueChanged);
             // 
-            // nudTimerTimeAtMinutes
+            // nudTimerTimeInMinutes
             // 
-            this.nudTimerTimeAtMinutes.Enabled = false;
-            this.nudTimerTimeAtMinutes.Location = new System.Drawing.Point(140, 55);
-            this.nudTimerTimeAtMinutes.Maximum = new decimal(new int[] {
+            this.nudTimerTimeInMinutes.Enabled = false;
+            this.nudTimerTimeInMinutes.Location = new System.Drawing.Point(140, 55);
+            this.nudTimerTimeInMinutes.Maximum = new decimal(new int[] {
             60,
             0,
             0,
             0});
-            this.nudTimerTimeAtMinutes.Minimum = new decimal(new int[] {
+            this.nudTimerTimeInMinutes.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             -2147483648});
-            this.nudTimerTimeAtMinutes.Name = "nudTimerTimeAtMinutes";
-            this.nudTimerTimeAtMinutes.Size = new System.Drawing.Size(50, 20);
-            this.nudTimerTimeAtMinutes.TabIndex = 9;
-            this.nudTimerTimeAtMinutes.ValueChanged += new System.EventHandler(this.nudTimerTimeAtMinutes_ValueChanged);
+            this.nudTimerTimeInMinutes.Name = "nudTimerTimeInMinutes";
+            this.nudTimerTimeInMinutes.Size = new System.Drawing.Size(50, 20);
+            this.nudTimerTimeInMinutes.TabIndex = 9;
+            this.nudTimerTimeInMinutes.ValueChanged += new System.EventHandler(this.nudTimerTimeInMinutes_ValueChanged);
             // 
-            // nudTimerTimeAtSeconds
+            // nudTimerTimeInSeconds
             // 
-            this.nudTimerTimeAtSeconds.Enabled = false;
-            this.nudTimerTimeAtSeconds.Location = new System.Drawing.Point(206, 55);
-            this.nudTimerTimeAtSeconds.Maximum = new decimal(new int[] {
+            this.nudTimerTimeInSeconds.Enabled = false;
+            this.nudTimerTimeInSeconds.Location = new System.Drawing.Point(206, 55);
+            this.nudTimerTimeInSeconds.Maximum = new decimal(new int[] {
             60,
             0,
             0,
             0});
-            this.nudTimerTimeAtSeconds.Minimum = new decimal(new int[] {
+            this.nudTimerTimeInSeconds.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             -2147483648});
-            this.nudTimerTimeAtSeconds.Name = "nudTimerTimeAtSeconds";
-            this.nudTimerTimeAtSeconds.Size = new System.Drawing.Size(50, 20);
-            this.nudTimerTimeAtSeconds.TabIndex = 8;
-            this.nudTimerTimeAtSeconds.ValueChanged += new System.EventHandler(this.nudTimerTimeAtSeconds_ValueChanged);
+            this.nudTimerTimeInSeconds.Name = "nudTimerTimeInSeconds";
+            this.nudTimerTimeInSeconds.Size = new System.Drawing.Size(50, 20);
+            this.nudTimerTimeInSeconds.TabIndex = 8;
+            this.nudTimerTimeInSeconds.ValueChanged += new System.EventHandler(this.nudTimerTimeInSeconds_ValueChanged);
             // 
-            // lblTimerTimeAtSeconds
+            // lblTimerTimeInSeconds
             // 
-            this.lblTimerTimeAtSeconds.AutoSize = true;
-            this.lblTimerTimeAtSeconds.Location = new System.Drawing.Point(210, 39);
-            this.lblTimerTimeAtSeconds.Name = "lblTimerTimeAtSeconds";
-            this.lblTimerTimeAtSeconds.Size = new System.Drawing.Size(49, 13);
-            this.lblTimerTimeAtSeconds.TabIndex = 5;
-            this.lblTimerTimeAtSeconds.Text = "Seconds";
+            this.lblTimerTimeInSeconds.AutoSize = true;
+            this.lblTimerTimeInSeconds.Location = new System.Drawing.Point(210, 39);
+            this.lblTimerTimeInSeconds.Name = "lblTimerTimeInSeconds";
+            this.lblTimerTimeInSeconds.Size = new System.Drawing.Size(49, 13);
+            this.lblTimerTimeInSeconds.TabIndex = 5;
+            this.lblTimerTimeInSeconds.Text = "Seconds";
             // 
-            // lblTimerTimeAtMinutes
+            // lblTimerTimeInMinutes
             // 
-            this.lblTimerTimeAtMinutes.AutoSize = true;
-            this.lblTimerTimeAtMinutes.Location = new System.Drawing.Point(139, 39);
-            this.lblTimerTimeAtMinutes.Name = "lblTimerTimeAtMinutes";
-            this.lblTimerTimeAtMinutes.Size = new System.Drawing.Size(44, 13);
-            this.lblTimerTimeAtMinutes.TabIndex = 4;
-            this.lblTimerTimeAtMinutes.Text = "Minutes";
+            this.lblTimerTimeInMinutes.AutoSize = true;
+            this.lblTimerTimeInMinutes.Location = new System.Drawing.Point(139, 39);
+            this.lblTimerTimeInMinutes.Name = "lblTimerTimeInMinutes";
+            this.lblTimerTimeInMinutes.Size = new System.Drawing.Size(44, 13);
+            this.lblTimerTimeInMinutes.TabIndex = 4;
+            this.lblTimerTimeInMinutes.Text = "Minutes";
             // 
-            // lblTimerTimeAtHours
+            // lblTimerTimeInHours
             // 
-            this.lblTimerTimeAtHours.AutoSize = true;
-            this.lblTimerTimeAtHours.Location = new System.Drawing.Point(75, 39);
-            this.lblTimerTimeAtHours.Name = "lblTimerTimeAtHours";
-            this.lblTimerTimeAtHours.Size = new System.Drawing.Size(35, 13);
-            this.lblTimerTimeAtHours.TabIndex = 3;
-            this.lblTimerTimeAtHours.Text = "Hours";
+            this.lblTimerTimeInHours.AutoSize = true;
+            this.lblTimerTimeInHours.Location = new System.Drawing.Point(75, 39);
+            this.lblTimerTimeInHours.Name = "lblTimerTimeInHours";
+            this.lblTimerTimeInHours.Size = new System.Drawing.Size(35, 13);
+            this.lblTimerTimeInHours.TabIndex = 3;
+            this.lblTimerTimeInHours.Text = "Hours";
             // 
-            // lblTimerTimeAtDays
+            // lblTimerTimeInDays
             // 
-            this.lblTimerTimeAtDays.AutoSize = true;
-            this.lblTimerTimeAtDays.Location = new System.Drawing.Point(6, 39);
-            this.lblTimerTimeAtDays.Name = "lblTimerTimeAtDays";
-            this.lblTimerTimeAtDays.Size = new System.Drawing.Size(31, 13);
-            this.lblTimerTimeAtDays.TabIndex = 2;
-            this.lblTimerTimeAtDays.Text = "Days";
+            this.lblTimerTimeInDays.AutoSize = true;
+            this.lblTimerTimeInDays.Location = new System.Drawing.Point(6, 39);
+            this.lblTimerTimeInDays.Name = "lblTimerTimeInDays";
+            this.lblTimerTimeInDays.Size = new System.Drawing.Size(31, 13);
+            this.lblTimerTimeInDays.TabIndex = 2;
+            this.lblTimerTimeInDays.Text = "Days";
             // 
             // chkTimerTimeAt
             // 
@@ -365,10 +365,10 @@ namespace ShutdownPlease_v2
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.grpTimer.ResumeLayout(false);
             this.grpTimer.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtDays)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtHours)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtMinutes)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeAtSeconds)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInDays)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInHours)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInMinutes)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInSeconds)).EndInit();
             this.grpType.ResumeLayout(false);
             this.grpOptions.ResumeLayout(false);
             this.grpOptions.PerformLayout();
@@ -388,14 +388,14 @@ namespace ShutdownPlease_v2
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.CheckBox chkTimerTimeAt;
         private System.Windows.Forms.CheckBox chkTimerTimeIn;
-        private System.Windows.Forms.Label lblTimerTimeAtSeconds;
-        private System.Windows.Forms.Label lblTimerTimeAtMinutes;
-        private System.Windows.Forms.Label lblTimerTimeAtHours;
-        private System.Windows.Forms.Label lblTimerTimeAtDays;
-        private System.Windows.Forms.NumericUpDown nudTimerTimeAtDays;
-        private System.Windows.Forms.NumericUpDown nudTimerTimeAtHours;
-        private System.Windows.Forms.NumericUpDown nudTimerTimeAtMinutes;
-        private System.Windows.Forms.NumericUpDown nudTimerTimeAtSeconds;
+        private System.Windows.Forms.Label lblTimerTimeInSeconds;
+        private System.Windows.Forms.Label lblTimerTimeInMinutes;
+        private System.Windows.Forms.Label lblTimerTimeInHours;
+        private System.Windows.Forms.Label lblTimerTimeInDays;
+        private System.Windows.Forms.NumericUpDown nudTimerTimeInDays;
+        private System.Windows.Forms.NumericUpDown nudTimerTimeInHours;
+        private System.Windows.Forms.NumericUpDown nudTimerTimeInMinutes;
+        private System.Windows.Forms.NumericUpDown nudTimerTimeInSeconds;
         private System.Windows.Forms.DateTimePicker dtpTimerTimeAt;
         private System.Windows.Forms.Button btnTimerTimeAtReset;
         private System.Windows.Forms.Button btnStart;

@@ -29,82 +29,82 @@ namespace ShutdownPlease_v2
         {
             if (chkTimerTimeIn.Checked)
             {
-                nudTimerTimeAtSeconds.Enabled = nudTimerTimeAtMinutes.Enabled = nudTimerTimeAtHours.Enabled = nudTimerTimeAtDays.Enabled = true;
+                nudTimerTimeInSeconds.Enabled = nudTimerTimeInMinutes.Enabled = nudTimerTimeInHours.Enabled = nudTimerTimeInDays.Enabled = true;
                 chkTimerTimeAt.Checked = false;
             }
             else
             {
-                nudTimerTimeAtSeconds.Enabled = nudTimerTimeAtMinutes.Enabled = nudTimerTimeAtHours.Enabled = nudTimerTimeAtDays.Enabled = false;
+                nudTimerTimeInSeconds.Enabled = nudTimerTimeInMinutes.Enabled = nudTimerTimeInHours.Enabled = nudTimerTimeInDays.Enabled = false;
             }
         }
 
-        private void nudTimerTimeAtSeconds_ValueChanged(object sender, EventArgs e)
+        private void nudTimerTimeInSeconds_ValueChanged(object sender, EventArgs e)
         {
-            if(nudTimerTimeAtSeconds.Value.Equals(60))
+            if(nudTimerTimeInSeconds.Value.Equals(60))
             {
-                nudTimerTimeAtMinutes.Value++;
-                nudTimerTimeAtSeconds.Value = 0;
+                nudTimerTimeInMinutes.Value++;
+                nudTimerTimeInSeconds.Value = 0;
             }
             else
             {
-                if (nudTimerTimeAtSeconds.Value.Equals(-1))
+                if (nudTimerTimeInSeconds.Value.Equals(-1))
                 {
-                    if ((nudTimerTimeAtHours.Value > 0 && nudTimerTimeAtMinutes.Value == 0) || (nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0 && nudTimerTimeAtMinutes.Value == 0) || nudTimerTimeAtMinutes.Value > 0)
+                    if ((nudTimerTimeInHours.Value > 0 && nudTimerTimeInMinutes.Value == 0) || (nudTimerTimeInDays.Value > 0 && nudTimerTimeInHours.Value == 0 && nudTimerTimeInMinutes.Value == 0) || nudTimerTimeInMinutes.Value > 0)
                     {
-                        nudTimerTimeAtMinutes.Value--;
-                        nudTimerTimeAtSeconds.Value = 59;
+                        nudTimerTimeInMinutes.Value--;
+                        nudTimerTimeInSeconds.Value = 59;
                     }
                     else
                     {
-                        nudTimerTimeAtSeconds.Value = 0;
+                        nudTimerTimeInSeconds.Value = 0;
                     }
                 }
             }
         }
 
-        private void nudTimerTimeAtMinutes_ValueChanged(object sender, EventArgs e)
+        private void nudTimerTimeInMinutes_ValueChanged(object sender, EventArgs e)
         {
-            if(nudTimerTimeAtMinutes.Value.Equals(60))
+            if(nudTimerTimeInMinutes.Value.Equals(60))
             {
-                nudTimerTimeAtHours.Value++;
-                nudTimerTimeAtMinutes.Value = 0;
+                nudTimerTimeInHours.Value++;
+                nudTimerTimeInMinutes.Value = 0;
             }
             else
             {
-                if(nudTimerTimeAtMinutes.Value.Equals(-1))
+                if(nudTimerTimeInMinutes.Value.Equals(-1))
                 {
-                    if((nudTimerTimeAtDays.Value > 0 && nudTimerTimeAtHours.Value == 0) || nudTimerTimeAtHours.Value > 0)
+                    if((nudTimerTimeInDays.Value > 0 && nudTimerTimeInHours.Value == 0) || nudTimerTimeInHours.Value > 0)
                     {
-                        nudTimerTimeAtHours.Value--;
-                        nudTimerTimeAtMinutes.Value = 59;
+                        nudTimerTimeInHours.Value--;
+                        nudTimerTimeInMinutes.Value = 59;
                     }
                     else
                     {
-                        nudTimerTimeAtMinutes.Value = 0;
+                        nudTimerTimeInMinutes.Value = 0;
                     }
                 }
             }
         }
 
-        private void nudTimerTimeAtHours_ValueChanged(object sender, EventArgs e)
+        private void nudTimerTimeInHours_ValueChanged(object sender, EventArgs e)
         {
-            if(nudTimerTimeAtHours.Value.Equals(24))
+            if(nudTimerTimeInHours.Value.Equals(24))
             {
-                nudTimerTimeAtDays.Value++;
-                nudTimerTimeAtHours.Value = 0;
+                nudTimerTimeInDays.Value++;
+                nudTimerTimeInHours.Value = 0;
             }
             else
             {
-                if(nudTimerTimeAtHours.Value.Equals(-1))
+                if(nudTimerTimeInHours.Value.Equals(-1))
                 {
-                    if(nudTimerTimeAtDays.Value > 0)
+                    if(nudTimerTimeInDays.Value > 0)
                     {
-                        nudTimerTimeAtDays.Value--;
-                        nudTimerTimeAtHours.Value = 23;
+                        nudTimerTimeInDays.Value--;
+                        nudTimerTimeInHours.Value = 23;
                     }
                     else
                     {
-                        nudTimerTimeAtHours.Value = 0;
+                        nudTimerTimeInHours.Value = 0;
                     }
                 }
             }
@@ -206,7 +206,7 @@ namespace ShutdownPlease_v2
             }
             else if (chkTimerTimeIn.Checked)
             {
-                seconds = GetSecondsFromOptions(nudTimerTimeAtDays.Value, nudTimerTimeAtHours.Value, nudTimerTimeAtMinutes.Value, nudTimerTimeAtSeconds.Value);
+                seconds = GetSecondsFromOptions(nudTimerTimeInDays.Value, nudTimerTimeInHours.Value, nudTimerTimeInMinutes.Value, nudTimerTimeInSeconds.Value);
                 boo = true;
             }
 

@@ -70,7 +70,7 @@ namespace ShutdownPlease_v2.Tests
         // Days, Hours, Minutes and Seconds, in that order.
         NumericUpDown[] Spinners()
         {
-            return new[] { "Days", "Hours", "Minutes", "Seconds" }.Select(n => Get<NumericUpDown>("nudTimerTimeAt" + n)).ToArray();
+            return new[] { "Days", "Hours", "Minutes", "Seconds" }.Select(n => Get<NumericUpDown>("nudTimerTimeIn" + n)).ToArray();
         }
 
         void SetTimeIn(params int[] values)
