@@ -49,7 +49,7 @@ namespace ShutdownPlease_v2
             this.notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.notifyIconMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.notifyIconMenuStripShowForm = new System.Windows.Forms.ToolStripMenuItem();
-            this.notifyIconMenuStripQuitA = new System.Windows.Forms.ToolStripMenuItem();
+            this.notifyIconMenuStripQuitAndRemove = new System.Windows.Forms.ToolStripMenuItem();
             this.btnMinimise = new System.Windows.Forms.Button();
             this.grpTimer.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudTimerTimeInDays)).BeginInit();
@@ -316,7 +316,7 @@ namespace ShutdownPlease_v2
             // 
             this.notifyIconMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.notifyIconMenuStripShowForm,
-            this.notifyIconMenuStripQuitA});
+            this.notifyIconMenuStripQuitAndRemove});
             this.notifyIconMenuStrip.Name = "notifyIconMenuStrip";
             this.notifyIconMenuStrip.Size = new System.Drawing.Size(168, 48);
             this.notifyIconMenuStrip.MouseDown += new System.Windows.Forms.MouseEventHandler(this.notifyIcon_MouseDown);
@@ -328,12 +328,12 @@ namespace ShutdownPlease_v2
             this.notifyIconMenuStripShowForm.Text = "Show Application";
             this.notifyIconMenuStripShowForm.Click += new System.EventHandler(this.notifyIconMenuStripShowForm_Click);
             // 
-            // notifyIconMenuStripQuitA
+            // notifyIconMenuStripQuitAndRemove
             // 
-            this.notifyIconMenuStripQuitA.Name = "notifyIconMenuStripQuitA";
-            this.notifyIconMenuStripQuitA.Size = new System.Drawing.Size(167, 22);
-            this.notifyIconMenuStripQuitA.Text = "Quit";
-            this.notifyIconMenuStripQuitA.Click += new System.EventHandler(this.notifyIconMenuStripQuitAndRemove_Click);
+            this.notifyIconMenuStripQuitAndRemove.Name = "notifyIconMenuStripQuitAndRemove";
+            this.notifyIconMenuStripQuitAndRemove.Size = new System.Drawing.Size(167, 22);
+            this.notifyIconMenuStripQuitAndRemove.Text = "Quit";
+            this.notifyIconMenuStripQuitAndRemove.Click += new System.EventHandler(this.notifyIconMenuStripQuitAndRemove_Click);
             // 
             // btnMinimise
             // 
@@ -403,7 +403,7 @@ namespace ShutdownPlease_v2
         private System.Windows.Forms.NotifyIcon notifyIcon;
         private System.Windows.Forms.ContextMenuStrip notifyIconMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem notifyIconMenuStripShowForm;
-        private System.Windows.Forms.ToolStripMenuItem notifyIconMenuStripQuitA;
+        private System.Windows.Forms.ToolStripMenuItem notifyIconMenuStripQuitAndRemove;
         private System.Windows.Forms.Button btnMinimise;
     }
 }

@@ -230,7 +230,7 @@ namespace ShutdownPlease_v2.Tests
         {
             SetTimeIn(0, 0, 1, 0);
             Click(Get<Button>("btnStart").PerformClick);
-            var quit = Get<ToolStripMenuItem>("notifyIconMenuStripQuitA");
+            var quit = Get<ToolStripMenuItem>("notifyIconMenuStripQuitAndRemove");
 
             Assert.Equal(new[] { "Are You Sure?" }, Click(quit.PerformClick, DialogResult.Cancel));
             Assert.False(form.IsDisposed);
@@ -245,7 +245,7 @@ namespace ShutdownPlease_v2.Tests
             using (var again = new frmMain())
             {
                 again.Show();
-                Assert.Equal(new[] { "Are You Sure?" }, Click(Get<ToolStripMenuItem>(again, "notifyIconMenuStripQuitA").PerformClick, DialogResult.Yes));
+                Assert.Equal(new[] { "Are You Sure?" }, Click(Get<ToolStripMenuItem>(again, "notifyIconMenuStripQuitAndRemove").PerformClick, DialogResult.Yes));
                 Application.DoEvents();
                 Assert.True(again.IsDisposed);
                 Assert.False(File.Exists(taskFile));
