@@ -166,7 +166,7 @@ namespace ShutdownPlease_v2
 
         private bool RemoveTask()
         {
-            bool b = false;
+            bool noSchedule = false;
             using (TaskService ts = new TaskService())
             {
                 try
@@ -176,10 +176,10 @@ namespace ShutdownPlease_v2
                 catch (System.Exception)
                 {
                     MessageBox.Show("There is currently not a shutdown schedule ongoing.", "No Such Schedule", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    b = true;
+                    noSchedule = true;
                 }
             }
-            return b;
+            return noSchedule;
         }
 
         private void DoMinimise()
@@ -197,25 +197,25 @@ namespace ShutdownPlease_v2
         private void btnStart_Click(object sender, EventArgs e)
         {
             int seconds = 0;
-            bool boo = false;
+            bool timeChosen = false;
 
             if (chkTimerTimeAt.Checked)
             {
                 seconds = GetSecondsFromOptions(dtpTimerTimeAt.Value);
-                boo = true;
+                timeChosen = true;
             }
             else if (chkTimerTimeIn.Checked)
             {
                 seconds = GetSecondsFromOptions(nudTimerTimeInDays.Value, nudTimerTimeInHours.Value, nudTimerTimeInMinutes.Value, nudTimerTimeInSeconds.Value);
-                boo = true;
+                timeChosen = true;
             }
 
-            if (boo)
+            if (timeChosen)
             {
                 string command = "";
-                int i = now + seconds;
+                int timestamp = now + seconds;
 
-                DateTime dt = UnixTimeStampToDateTime(i);
+                DateTime dt = UnixTimeStampToDateTime(timestamp);
 
                 command += TypeCommands[cmbTypeAction.SelectedIndex];
                 command += chkOptionsForce.Checked == true ? OptionCommands : "";
