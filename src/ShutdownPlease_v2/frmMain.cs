@@ -146,12 +146,7 @@ namespace ShutdownPlease_v2
 
         private int GetSecondsFromOptions(decimal days, decimal hours, decimal minutes, decimal seconds)
         {
-            int daysInt = int.Parse(days.ToString());
-            int hoursInt = int.Parse(hours.ToString());
-            int minInt = int.Parse(minutes.ToString());
-            int secInt = int.Parse(seconds.ToString());
-
-            int unixTimestamp = (int)(DateTime.Now.Add(new TimeSpan(daysInt, hoursInt, minInt, secInt)).Subtract(new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds);
+            int unixTimestamp = (int)(DateTime.Now.Add(new TimeSpan((int)days, (int)hours, (int)minutes, (int)seconds)).Subtract(new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds);
             
             return unixTimestamp - now;
         }
